@@ -1,0 +1,25 @@
+using System;
+using System.IO;
+using CodePlex.Vertigo.TeamFoundation;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CodePlex.Vertigo.Tests
+{
+    /// <summary>
+    /// TFSContext keeps its first server for the life of the process, so every test connects to
+    /// this one, held in TestServers/TestServer.xml.
+    /// </summary>
+    internal static class TestServer
+    {
+        public const string Item = "$/Proj/Src/App.cs";
+        public static readonly string Folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestServers");
+
+        public static void Connect()
+        {
+            Environment.SetEnvironmentVariable("TFS_SERVERS", Folder);
+            TFSContext.SetTFSServer("TestServer");
+        }
+    }
+}
