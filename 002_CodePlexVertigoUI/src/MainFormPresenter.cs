@@ -114,6 +114,9 @@ namespace CodePlex.Vertigo.UI
 				string itemToQuery = View.ItemToQuery;
 
 				ChangesetHistory history = new ChangesetHistory(itemToQuery);
+				history.User = View.ItemToQueryUser;
+				history.From = View.ItemToQueryFrom;
+				history.To = View.ItemToQueryTo;
 
 				try
 				{

@@ -63,5 +63,28 @@ namespace CodePlex.Vertigo.Properties {
                 return ResourceManager.GetString("ChangesetHistory_TFSServer", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to This method is meant to be overriden by inherited classes..
+        /// </summary>
+        internal static string MethodMeantToBeOverridenExceptionMessage {
+            get {
+                return ResourceManager.GetString("MethodMeantToBeOverridenExceptionMessage", resourceCulture);
+            }
+        }
+        
+        internal static System.Drawing.Bitmap teamprojects {
+            get {
+                object obj = ResourceManager.GetObject("teamprojects", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap chart_organisation {
+            get {
+                object obj = ResourceManager.GetObject("chart_organisation", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -50,6 +50,8 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
             : base()
         {
             InitializeComponent();
+            // Mono sizes a toolbar text box to its text, which leaves the empty user box no width.
+            this.txtUser.TextBox.MinimumSize = new Size(100, 0);
             // The root stays hidden until CreateGraph builds a diagram.
             this.diagramControl.Root.Visible = false;
             this.diagramControl.Visible = true;
