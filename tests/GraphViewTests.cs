@@ -87,13 +87,18 @@ namespace CodePlex.Vertigo.Tests
             WaitForGraph();
         }
 
+        private List<string> Chain()
+        {
+            return Chain(Diagram);
+        }
+
         /// <summary>
         /// The first line of each shape below the root, down the chain.
         /// </summary>
-        private List<string> Chain()
+        internal static List<string> Chain(LithiumControl diagram)
         {
             List<string> chain = new List<string>();
-            for (ShapeBase shape = Diagram.Root; shape.ChildNodes.Count > 0; shape = shape.ChildNodes[0])
+            for (ShapeBase shape = diagram.Root; shape.ChildNodes.Count > 0; shape = shape.ChildNodes[0])
             {
                 chain.Add(shape.ChildNodes[0].Text.Split('\n')[0]);
             }

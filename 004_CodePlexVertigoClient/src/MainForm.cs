@@ -256,6 +256,39 @@ namespace CodePlex.Vertigo.Client
             }
         }
 
+        /// <summary>
+        /// This window has no date filter, so the query has no lower bound.
+        /// </summary>
+        DateTime IMain.ItemToQueryFrom
+        {
+            get
+            {
+                return DateTime.MinValue;
+            }
+        }
+
+        /// <summary>
+        /// This window has no date filter, so the query has no upper bound.
+        /// </summary>
+        DateTime IMain.ItemToQueryTo
+        {
+            get
+            {
+                return DateTime.MaxValue;
+            }
+        }
+
+        /// <summary>
+        /// This window has no user filter, so the query takes every user's changesets.
+        /// </summary>
+        string IMain.ItemToQueryUser
+        {
+            get
+            {
+                return null;
+            }
+        }
+
         public string ConnectedTo
         {
             get
