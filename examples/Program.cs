@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using CodePlex.Vertigo.TeamFoundation;
 using CodePlex.Vertigo.UI.SourceControlGraph;
-using Microsoft.VisualStudio.TeamFoundation.VersionControl;
+using Stubs;
 
 namespace GraphViewHost
 {

@@ -12,6 +12,7 @@ namespace Stubs
         {
             InitializeComponent();
             this.Text = title;
+            tblPanes.ColumnCount = captionsAndTexts.Length / 2;
             for (int i = 0; i < captionsAndTexts.Length; i += 2)
             {
                 TextBox text = new TextBox();
@@ -28,7 +29,6 @@ namespace Stubs
                 tblPanes.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
                 tblPanes.Controls.Add(pane, i / 2, 0);
             }
-            tblPanes.ColumnCount = captionsAndTexts.Length / 2;
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CodePlex.Vertigo.TeamFoundation;
 using CodePlex.Vertigo.UI.SourceControlGraph;
-using Microsoft.VisualStudio.TeamFoundation.VersionControl;
+using Stubs;
 using Netron.Lithium;
 using Xunit;
 

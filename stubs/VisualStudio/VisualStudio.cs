@@ -3,8 +3,6 @@
 namespace Microsoft.VisualStudio.TeamFoundation.VersionControl
 {
     using System;
-    using System.Runtime.Remoting.Messaging;
-    using System.Runtime.Remoting.Proxies;
     using System.Text;
     using Microsoft.TeamFoundation.Client;
     using Microsoft.TeamFoundation.VersionControl.Client;
@@ -39,6 +37,15 @@ namespace Microsoft.VisualStudio.TeamFoundation.VersionControl
             TextWindow.Open("Changeset " + changesetId, "Details", details.ToString());
         }
     }
+}
+
+namespace Stubs
+{
+    using System;
+    using System.Runtime.Remoting.Messaging;
+    using System.Runtime.Remoting.Proxies;
+    using Microsoft.TeamFoundation.Client;
+    using Microsoft.VisualStudio.TeamFoundation.VersionControl;
 
     /// <summary>
     /// The host's DTE2: GetObject gives the version control extension, and every other call is
