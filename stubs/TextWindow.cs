@@ -34,11 +34,9 @@ namespace Stubs
         /// <summary>
         /// Opens the window, not modal; takes a caption and a text for each pane.
         /// </summary>
-        internal static TextWindow Open(string title, params string[] captionsAndTexts)
+        internal static void Open(string title, params string[] captionsAndTexts)
         {
-            TextWindow window = new TextWindow(title, captionsAndTexts);
-            window.Show();
-            return window;
+            new TextWindow(title, captionsAndTexts).Show();
         }
 
         private void InitializeComponent()
