@@ -1,9 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CodePlex.Vertigo.Client;
 using CodePlex.Vertigo.UI;
-using Microsoft.TeamFoundation.Proxy;
 using Netron.Lithium;
 using Xunit;
 
@@ -22,25 +22,58 @@ namespace CodePlex.Vertigo.Tests
                 Assert.False(toolbar.Items["btnBuildTree"].Enabled);
                 Assert.Equal("Currently Connected to: Not Connected", form.ConnectedTo);
 
-                // The picker is shown modally, so it is answered from its own message loop.
-                EventHandler answer = null;
-                answer = delegate
-                {
-                    DomainProjectPicker picker = Application.OpenForms.OfType<DomainProjectPicker>().FirstOrDefault();
-                    if (picker != null)
-                    {
-                        Application.Idle -= answer;
-                        ((ListBox)picker.Controls["lstServers"]).SelectedItem = "TestServer";
-                        ((Button)picker.Controls["btnOK"]).PerformClick();
-                    }
-                };
-                Application.Idle += answer;
-                toolbar.Items["btnManageServers"].PerformClick();
-
+                Connect(toolbar, "TestServer", null);
                 Assert.Equal("Currently Connected to: TestServer as " + Environment.UserName, form.ConnectedTo);
                 Assert.True(toolbar.Items["btnBuildTree"].Enabled);
                 Assert.True(toolbar.Items["txtItemToQuery"].Enabled);
+
+                Connect(toolbar, "OtherServer", null);
+                Assert.Equal("Currently Connected to: OtherServer as " + Environment.UserName, form.ConnectedTo);
+
+                // A server that is gone once picked fails to connect, and Cancel on the error
+                // keeps the server connected before it.
+                string gone = Path.Combine(TestServer.Folder, "Gone.xml");
+                File.Copy(Path.Combine(TestServer.Folder, "OtherServer.xml"), gone, true);
+                Answer("Invalid Server Name", delegate(Form error) { error.DialogResult = DialogResult.Cancel; });
+                Connect(toolbar, "Gone", delegate { File.Delete(gone); });
+                Assert.Equal("Currently Connected to: OtherServer as " + Environment.UserName, form.ConnectedTo);
             }
+        }
+
+        /// <summary>
+        /// Clicks Manage Servers and picks the server, after doing what is given while the picker is
+        /// open.
+        /// </summary>
+        private static void Connect(ToolStrip toolbar, string server, MethodInvoker whilePicking)
+        {
+            Answer("Connect to Team Foundation Server", delegate(Form picker)
+            {
+                if (whilePicking != null)
+                {
+                    whilePicking();
+                }
+                ((ListBox)picker.Controls["lstServers"]).SelectedItem = server;
+                ((Button)picker.Controls["btnOK"]).PerformClick();
+            });
+            toolbar.Items["btnManageServers"].PerformClick();
+        }
+
+        /// <summary>
+        /// A dialog is shown modally, so it is answered from its own message loop.
+        /// </summary>
+        private static void Answer(string title, Action<Form> answer)
+        {
+            EventHandler idle = null;
+            idle = delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title);
+                if (dialog != null)
+                {
+                    Application.Idle -= idle;
+                    answer(dialog);
+                }
+            };
+            Application.Idle += idle;
         }
 
         [Fact]

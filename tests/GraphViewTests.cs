@@ -136,7 +136,7 @@ namespace CodePlex.Vertigo.Tests
 
             Item("tlbQuery", "txtUser").Text = " ben ";
             BuildTree();
-            Assert.Equal(new[] { "ChangeSet #2", "Label 'L1'" }, Chain());
+            Assert.Equal(new[] { "ChangeSet #2", "Label 'L1'", "Label 'L2'" }, Chain());
 
             Item("tlbQuery", "txtUser").Text = string.Empty;
             Hosted<CheckBox>(2).Checked = true;
@@ -213,6 +213,11 @@ namespace CodePlex.Vertigo.Tests
 
             Field<ToolStripMenuItem>("propertiesToolStripMenuItem").PerformClick();
             Assert.Contains("Owner: ben", OpenedTexts()[0]);
+
+            // With no host's application object, the details show in the diagram.
+            view.ApplicationObject = null;
+            Field<ToolStripMenuItem>("propertiesToolStripMenuItem").PerformClick();
+            Assert.Equal("ben", Diagram.Controls.Find("txtOwner", true)[0].Text);
 
             Diagram.SelectedShapes.Add(Shape("ChangeSet #5"));
             Field<ToolStripMenuItem>("compareToolStripMenuItem").PerformClick();

@@ -3,7 +3,9 @@ using System.Linq;
 using CodePlex.Vertigo.TeamFoundation;
 using CodePlex.Vertigo.TeamFoundation.VersionControl;
 using CodePlex.Vertigo.TeamFoundation.WorkItems;
+using Microsoft.TeamFoundation;
 using Microsoft.TeamFoundation.Client;
+using Microsoft.TeamFoundation.VersionControl.Client;
 using Xunit;
 
 namespace CodePlex.Vertigo.Tests
@@ -31,10 +33,15 @@ namespace CodePlex.Vertigo.Tests
         }
 
         [Fact]
-        public void HistoryNeedsAPathAndAServer()
+        public void HistoryNeedsAPathAServerAndAnItemThatExists()
         {
             InvalidOperationException noPath = Assert.Throws<InvalidOperationException>(() => new ChangesetHistory(string.Empty).ChangesetList);
             Assert.Equal("The path of the item to query cannot be empty.", noPath.Message);
+
+            // A failed query is not kept as an empty history, so the next read asks again.
+            ChangesetHistory missing = new ChangesetHistory("$/Proj/Missing.cs");
+            Assert.Throws<ItemNotFoundException>(() => missing.ChangesetList);
+            Assert.Throws<ItemNotFoundException>(() => missing.ChangesetList);
 
             // TFSContext is connected for good in this process, so a fresh domain stands for a
             // program that has not connected yet.
@@ -64,12 +71,15 @@ namespace CodePlex.Vertigo.Tests
         }
 
         [Fact]
-        public void TheFirstServerIsKept()
+        public void AFailedConnectionKeepsTheServerAndASetServerReplacesIt()
         {
             TeamFoundationServer first = TFSContext.TFSServer;
-            Assert.Same(first, TFSContext.SetTFSServer("NoSuchServer"));
-            Assert.Same(first, TFSContext.SetTFSServer(new TeamFoundationServer("NoSuchServer", null)));
-            Assert.Equal("TestServer", TFSContext.TFSServerName);
+            Assert.Throws<TeamFoundationInvalidServerNameException>(() => TFSContext.SetTFSServer("NoSuchServer"));
+            Assert.Same(first, TFSContext.TFSServer);
+
+            TeamFoundationServer other = new TeamFoundationServer("OtherServer", null);
+            Assert.Same(other, TFSContext.SetTFSServer(other));
+            Assert.Equal("OtherServer", TFSContext.TFSServerName);
         }
 
         [Fact]

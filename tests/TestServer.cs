@@ -8,8 +8,7 @@ using Xunit;
 namespace CodePlex.Vertigo.Tests
 {
     /// <summary>
-    /// TFSContext keeps its first server for the life of the process, so every test connects to
-    /// this one, held in TestServers/TestServer.xml.
+    /// Every test connects to this server, held in TestServers/TestServer.xml.
     /// </summary>
     internal static class TestServer
     {

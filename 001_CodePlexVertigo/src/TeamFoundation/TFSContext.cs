@@ -35,25 +35,19 @@ namespace CodePlex.Vertigo.TeamFoundation
 
         public static TeamFoundationServer SetTFSServer(string serverName)
         {
-            // Only the first call creates and authenticates a connection; later calls keep it and
-            // just overwrite the recorded name, so the name can differ from the live server.
-            if (_tfs == null)
-            {
-                _tfs = new TeamFoundationServer(serverName, _creds);
-                _tfs.Authenticate();
-            }
+            // Each call creates and authenticates a new connection. It replaces the stored one only
+            // once it has authenticated, so a failed call keeps the previous server.
+            TeamFoundationServer tfs = new TeamFoundationServer(serverName, _creds);
+            tfs.Authenticate();
+            _tfs = tfs;
             _tfsServerName = serverName;
             return _tfs;
         }
 
         public static TeamFoundationServer SetTFSServer(TeamFoundationServer server)
         {
-            // A server passed in after one is already set is ignored; the returned object is
-            // always the first one stored.
-            if (_tfs == null)
-            {
-                _tfs = server;
-            }
+            // The server passed in replaces the stored one.
+            _tfs = server;
             _tfsServerName = server.Name;
             return _tfs;
         }

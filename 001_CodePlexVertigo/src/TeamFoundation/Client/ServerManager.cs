@@ -16,7 +16,6 @@ namespace CodePlex.Vertigo.TeamFoundation.Client
                 string serverName = dpp.SelectedServer.Name;
                 UICredentialsProvider cp = new UICredentialsProvider();
                 TFSContext.Creds = cp;
-                TFSContext.SetTFSServer(dpp.SelectedServer.Name);
 
                 bool ExitLoop = false;
                 // Keeps retrying authentication until it succeeds or the user presses Cancel on an
@@ -25,6 +24,7 @@ namespace CodePlex.Vertigo.TeamFoundation.Client
                 {
                     try
                     {
+                        TFSContext.SetTFSServer(dpp.SelectedServer.Name);
                         TFSContext.TFSServer.EnsureAuthenticated();
                         ExitLoop = true;
                     }

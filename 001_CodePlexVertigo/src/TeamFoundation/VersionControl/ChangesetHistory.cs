@@ -106,8 +106,8 @@ namespace CodePlex.Vertigo.TeamFoundation.VersionControl
                 vsTo = VersionSpec.ParseSingleSpec("D" + to.Date.ToShortDateString() + " 23:59:59", user);
             }
 
-            // The list is created before the query, so a failed query still leaves an empty list
-            // cached and it is not retried.
+            // The list is created before the query; a failed query drops it again, so the error
+            // reaches the caller and the next read retries.
             _historyList = new ChangesetHistoryList();
 
             VersionControlServer vcs;
@@ -127,6 +127,8 @@ namespace CodePlex.Vertigo.TeamFoundation.VersionControl
             }
             catch
             {
+                _historyList = null;
+                throw;
             }
 
         }

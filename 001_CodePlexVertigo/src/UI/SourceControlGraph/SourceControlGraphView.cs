@@ -257,6 +257,7 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
             IEnumerator<KeyValuePair<int, Changeset>> enumerator = list.GetEnumerator();
 
             diagramControl.NewDiagram();
+            items.Clear();
             diagramControl.Root.Text = this.txtItemToQuery.Text;
             diagramControl.Root.Visible = true;
 
@@ -334,9 +335,8 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
                 }
             }
 
-            // After the loop, at most one more label is appended: the next unplaced one, if the
-            // index is still inside the list. Any labels after it are not drawn.
-            if (!this._filterLabelsCheckBox.Checked && labels.Count >= lastLabelAddedIndex + 1)
+            // After the loop, the labels not yet placed are appended in order.
+            while (!this._filterLabelsCheckBox.Checked && labels.Count >= lastLabelAddedIndex + 1)
             {
                 lastChild = front.AddChild("Label '" + labels[lastLabelAddedIndex].Name + "'\n" + labels[lastLabelAddedIndex].LastModifiedDate.ToString(), BasicShapeType.RoundedRectangle);
                 front = lastChild;
@@ -483,9 +483,18 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
 
                     this.uc = new CodePlex.Vertigo.UI.UserControls.ChangeSetDisplay();
                     this.uc.ChangeSet = items[this.diagramControl.SelectedShape];
-                    // Needs ApplicationObject to have been set by the host before this runs.
-                    VersionControlExt vce = (VersionControlExt)_applicationObject.GetObject("Microsoft.VisualStudio.TeamFoundation.VersionControl.VersionControlExt");
-                    vce.ViewChangesetDetails(this.uc.ChangeSet.ChangesetId);
+                    // Standing alone, with no ApplicationObject set by a host, the details show in
+                    // the diagram.
+                    if (_applicationObject == null)
+                    {
+                        this.diagramControl.Controls.Add(this.uc);
+                        this.uc.LoadChangeSetData();
+                    }
+                    else
+                    {
+                        VersionControlExt vce = (VersionControlExt)_applicationObject.GetObject("Microsoft.VisualStudio.TeamFoundation.VersionControl.VersionControlExt");
+                        vce.ViewChangesetDetails(this.uc.ChangeSet.ChangesetId);
+                    }
                 }
                 else
                 {
