@@ -37,7 +37,7 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
         private bool _queryItemOnLoad;
         private EnvDTE.AddIn _addIn;
         private EnvDTE80.DTE2 _applicationObject;
-        private CodePlex.Vertigo.UI.UserControls.ChangeSetDisplay uc;
+        private CodePlex.Vertigo.UI.UserControls.ChangeSetDisplay changeSetDisplay;
         private bool _cancelGraphCreation;
         #endregion
 
@@ -47,7 +47,6 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
         /// Default Constructor
         /// </summary>
         public SourceControlGraphView()
-            : base()
         {
             InitializeComponent();
             // Mono sizes a toolbar text box to its text, which leaves the empty user box no width.
@@ -219,11 +218,9 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
             // of 1.25. Every zoom item's text has to end in a space and a percent sign, or
             // int.Parse throws.
             string itemText = e.ClickedItem.Text.Substring(0, e.ClickedItem.Text.Length - 2);
-            {
-                float zoom = (int)int.Parse(itemText);
-                this.diagramControl.ZoomFactor = zoom / 100f;
-                this.diagramControl.Invalidate();
-            }
+            float zoom = int.Parse(itemText);
+            this.diagramControl.ZoomFactor = zoom / 100f;
+            this.diagramControl.Invalidate();
         }
         #endregion
 
@@ -240,13 +237,13 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
         #endregion
 
         #region Private methods
-        #region UpdateTollbar
+        #region UpdateToolbar
         private void UpdateToolbar()
         {
         }
         #endregion
 
-        #region CreateGrapf
+        #region CreateGraph
         /// <summary>
         /// Creates the graph.
         /// </summary>
@@ -268,8 +265,8 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
             ShapeBase front = root;
             ShapeBase lastShape;
             List<VersionControlLabel> labels = VersionControlHelper.GetLabelsInAFile(this.txtItemToQuery.Text);
-            int lastLabelAddedIndex = 0;
-            DateTime lastChangeSet = DateTime.MinValue;
+            int nextLabelIndex = 0;
+            DateTime lastChangeSetDate = DateTime.MinValue;
 
             this.diagramControl.ResetScrollPosition();
             this.diagramControl.SuspendPaint();
@@ -310,15 +307,15 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
                     // oldest first. A label is added before the current changeset when its date is
                     // after the last shown changeset and before this one. For example, changesets
                     // at 10:00 and 12:00 and a label at 11:00 give the chain root, CS 10:00, Label
-                    // 11:00, CS 12:00. When changesets are filtered out, lastChangeSet stays at
-                    // DateTime.MinValue, so the last condition always holds.
-                    while (lastLabelAddedIndex < labels.Count && enumerator.Current.Value.CreationDate > labels[lastLabelAddedIndex].LastModifiedDate && labels[lastLabelAddedIndex].LastModifiedDate > lastChangeSet)
+                    // 11:00, CS 12:00. When changesets are filtered out, lastChangeSetDate stays
+                    // at DateTime.MinValue, so the last condition always holds.
+                    while (nextLabelIndex < labels.Count && enumerator.Current.Value.CreationDate > labels[nextLabelIndex].LastModifiedDate && labels[nextLabelIndex].LastModifiedDate > lastChangeSetDate)
                     {
-                        lastChild = front.AddChild("Label '" + labels[lastLabelAddedIndex].Name + "'\n" + labels[lastLabelAddedIndex].LastModifiedDate.ToString(), BasicShapeType.RoundedRectangle);
+                        lastChild = front.AddChild("Label '" + labels[nextLabelIndex].Name + "'\n" + labels[nextLabelIndex].LastModifiedDate.ToString(), BasicShapeType.RoundedRectangle);
                         lastChild.ShapeColor = Color.DarkSlateBlue;
                         front = lastChild;
                         lastChild.Fit();
-                        lastLabelAddedIndex++;
+                        nextLabelIndex++;
                     }
                 }
 
@@ -331,18 +328,18 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
                     Changeset cs = VersionControlHelper.GetChangeset(enumerator.Current.Value.ChangesetId, true, false);
                     items.Add(lastShape, cs);
                     front = lastShape;
-                    lastChangeSet = enumerator.Current.Value.CreationDate;
+                    lastChangeSetDate = enumerator.Current.Value.CreationDate;
                 }
             }
 
             // After the loop, the labels not yet placed are appended in order.
-            while (!this._filterLabelsCheckBox.Checked && labels.Count >= lastLabelAddedIndex + 1)
+            while (!this._filterLabelsCheckBox.Checked && labels.Count >= nextLabelIndex + 1)
             {
-                lastChild = front.AddChild("Label '" + labels[lastLabelAddedIndex].Name + "'\n" + labels[lastLabelAddedIndex].LastModifiedDate.ToString(), BasicShapeType.RoundedRectangle);
+                lastChild = front.AddChild("Label '" + labels[nextLabelIndex].Name + "'\n" + labels[nextLabelIndex].LastModifiedDate.ToString(), BasicShapeType.RoundedRectangle);
                 front = lastChild;
                 lastChild.ShapeColor = Color.DarkSlateBlue;
                 lastChild.Fit();
-                lastLabelAddedIndex++;
+                nextLabelIndex++;
             }
 
             //Rearrange the diagram to optimized size
@@ -476,41 +473,41 @@ namespace CodePlex.Vertigo.UI.SourceControlGraph
             {
                 if (items.ContainsKey(this.diagramControl.SelectedShape))
                 {
-                    if (uc != null)
+                    if (changeSetDisplay != null)
                     {
-                        this.diagramControl.Controls.Remove(uc);
+                        this.diagramControl.Controls.Remove(changeSetDisplay);
                     }
 
-                    this.uc = new CodePlex.Vertigo.UI.UserControls.ChangeSetDisplay();
-                    this.uc.ChangeSet = items[this.diagramControl.SelectedShape];
+                    this.changeSetDisplay = new CodePlex.Vertigo.UI.UserControls.ChangeSetDisplay();
+                    this.changeSetDisplay.ChangeSet = items[this.diagramControl.SelectedShape];
                     // Standing alone, with no ApplicationObject set by a host, the details show in
                     // the diagram.
                     if (_applicationObject == null)
                     {
-                        this.diagramControl.Controls.Add(this.uc);
-                        this.uc.LoadChangeSetData();
+                        this.diagramControl.Controls.Add(this.changeSetDisplay);
+                        this.changeSetDisplay.LoadChangeSetData();
                     }
                     else
                     {
                         VersionControlExt vce = (VersionControlExt)_applicationObject.GetObject("Microsoft.VisualStudio.TeamFoundation.VersionControl.VersionControlExt");
-                        vce.ViewChangesetDetails(this.uc.ChangeSet.ChangesetId);
+                        vce.ViewChangesetDetails(this.changeSetDisplay.ChangeSet.ChangesetId);
                     }
                 }
                 else
                 {
-                    if (uc != null)
+                    if (changeSetDisplay != null)
                     {
-                        this.diagramControl.Controls.Remove(uc);
-                        this.uc = null;
+                        this.diagramControl.Controls.Remove(changeSetDisplay);
+                        this.changeSetDisplay = null;
                     }
                 }
             }
             else
             {
-                if (uc != null)
+                if (changeSetDisplay != null)
                 {
-                    this.diagramControl.Controls.Remove(uc);
-                    this.uc = null;
+                    this.diagramControl.Controls.Remove(changeSetDisplay);
+                    this.changeSetDisplay = null;
                 }
             }
         }
