@@ -8,7 +8,6 @@ using System.Drawing;
 using System.ComponentModel;
 using Microsoft.TeamFoundation.VersionControl.Client;
 
-using IWin32Window = System.Windows.Forms.IWin32Window;
 using CodePlex.Vertigo.UI.Controls.Windows.Forms;
 using Netron.Lithium;
 using System.Collections;

@@ -24,7 +24,7 @@ namespace CodePlex.Vertigo.TeamFoundation.Client
                 {
                     try
                     {
-                        TFSContext.SetTFSServer(dpp.SelectedServer.Name);
+                        TFSContext.SetTFSServer(serverName);
                         TFSContext.TFSServer.EnsureAuthenticated();
                         ExitLoop = true;
                     }

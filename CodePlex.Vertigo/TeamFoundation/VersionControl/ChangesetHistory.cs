@@ -110,15 +110,12 @@ namespace CodePlex.Vertigo.TeamFoundation.VersionControl
             // reaches the caller and the next read retries.
             _historyList = new ChangesetHistoryList();
 
-            VersionControlServer vcs;
-            System.Collections.IEnumerable changesetEnumerable;
-
             try
             {
-                vcs = (VersionControlServer)TFSContext.TFSServer.GetService(typeof(VersionControlServer));
+                VersionControlServer vcs = (VersionControlServer)TFSContext.TFSServer.GetService(typeof(VersionControlServer));
                 // Searches recursively under the path from the latest version, with no item limit,
                 // including the changed items of each changeset.
-                changesetEnumerable = vcs.QueryHistory(_path, VersionSpec.Latest, 0, RecursionType.Full, user, vsFrom, vsTo, Int32.MaxValue, true, false);
+                System.Collections.IEnumerable changesetEnumerable = vcs.QueryHistory(_path, VersionSpec.Latest, 0, RecursionType.Full, user, vsFrom, vsTo, Int32.MaxValue, true, false);
 
                 foreach (Changeset changeset in changesetEnumerable)
                 {
